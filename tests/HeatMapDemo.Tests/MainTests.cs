@@ -124,10 +124,11 @@ namespace HeatMapDemo.Tests
 		public void GenerateAddsRandomPoints()
 		{
 			Click("btnGenerateIntensityMask");
+			Bitmap mask = Mask;
 			bool hot = false;
-			for (int y = 0; y < Mask.Height && !hot; y++)
-				for (int x = 0; x < Mask.Width && !hot; x++)
-					hot = Mask.GetPixel(x, y).A > 0;
+			for (int y = 0; y < mask.Height && !hot; y++)
+				for (int x = 0; x < mask.Width && !hot; x++)
+					hot = mask.GetPixel(x, y).A > 0;
 			Assert.True(hot);
 		}
 
