@@ -64,21 +64,21 @@ namespace HeatMapDemo.Tests
 			return shown;
 		}
 
-		private static string Raise(Control control, string method, EventArgs e)
+		private static void Raise(Control control, string method, EventArgs e)
 		{
-			return Answer(() => control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] {e}));
+			Answer(() => control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] {e}));
 		}
 
-		private string MouseDown(MouseButtons button, int x, int y)
+		private void MouseDown(MouseButtons button, int x, int y)
 		{
-			return Raise(Get<PictureBox>("pictureBox1"), "OnMouseDown", new MouseEventArgs(button, 1, x, y, 0));
+			Raise(Get<PictureBox>("pictureBox1"), "OnMouseDown", new MouseEventArgs(button, 1, x, y, 0));
 		}
 
-		private string Scroll(string trackBar, int value)
+		private void Scroll(string trackBar, int value)
 		{
 			var bar = Get<TrackBar>(trackBar);
 			bar.Value = value;
-			return Raise(bar, "OnScroll", EventArgs.Empty);
+			Raise(bar, "OnScroll", EventArgs.Empty);
 		}
 
 		private string Click(string button, string path = null)
