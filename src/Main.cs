@@ -28,7 +28,9 @@ namespace Pritara.HeatMapDemos.WinForm
 				// is redrawn onto it.
 				var bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height, PixelFormat.Format32bppArgb);
 				doDrawMask(bmp, _heatPoints);
+				var oldMask = pictureBox1.Image;
 				pictureBox1.Image = bmp;
+				oldMask?.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -45,15 +47,21 @@ namespace Pritara.HeatMapDemos.WinForm
 			{
 				drawHeatPoint(surface, heatPoint, colors, _heatPointRadius);
 			}
+			surface.Dispose();
 		}
 
 		private void drawHeatPoint(Graphics surface, Point heatPoint, ColorBlend colors, int radius)
 		{
+			// A zero radius gives an empty ellipse, from which GDI+ cannot make a brush, so such a
+			// point draws nothing.
+			if (radius == 0) return;
 			var path = new GraphicsPath();
 			path.AddEllipse(heatPoint.X - radius, heatPoint.Y - radius, radius * 2, radius * 2);
 			var brush = new PathGradientBrush(path) {InterpolationColors = colors};
 			// Overlapping points blend their alpha, so dense areas come out darker in the mask.
 			surface.FillEllipse(brush, heatPoint.X - radius, heatPoint.Y - radius, radius * 2, radius * 2);
+			brush.Dispose();
+			path.Dispose();
 		}
 
 		private ColorBlend getColorBlend()
@@ -91,7 +99,9 @@ namespace Pritara.HeatMapDemos.WinForm
 			{
 				int[] palette = loadPalette();
 				Bitmap output = doColorize((Bitmap) pictureBox1.Image, palette);
+				var oldOutput = pictureBox2.Image;
 				pictureBox2.Image = output;
+				oldOutput?.Dispose();
 				pictureBox2.Refresh();
 			}
 			catch (Exception ex)
@@ -108,6 +118,7 @@ namespace Pritara.HeatMapDemos.WinForm
 			{
 				palette[i] = paletteBitmap.GetPixel(i, 0).ToArgb();
 			}	
+			paletteBitmap.Dispose();
 			// Entry 255 is fully transparent, so pixels with no heat let the background show
 			// through. Only row 0, columns 0 to 254, is read, so the palette image must be at
 			// least 255 pixels wide.
