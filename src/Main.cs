@@ -69,12 +69,11 @@ namespace Pritara.HeatMapDemos.WinForm
 			// In a path gradient, position 0 is the ellipse edge and 1 is the centre. Each point
 			// is transparent at the rim, reaches _intensity alpha at _brushStop, and holds that
 			// alpha to the centre.
-			var colors = new ColorBlend(3)
+			return new ColorBlend(3)
 			{
 				Positions = new[] {0, _brushStop, 1},
 				Colors = new[] {Color.FromArgb(0, Color.White), Color.FromArgb(_intensity, Color.Black), Color.FromArgb(_intensity, Color.Black)}
 			};
-			return colors;
 		}
 
 		private static Bitmap doColorize(Bitmap originalMask, int[] palette)
